@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class score : MonoBehaviour {
+
+	public static int myHighScore; //Initialize the variable that will carry the highscore.
+
+	void Start () {
+		myHighScore = 0; //Start at 0
+	}
+
+	/// <summary>
+	/// The parameter hides the static field of the same name; only the argument is stored.
+	/// </summary>
+	public void SetHighscore(int myHighScore) { //Highscore
+		string key = "highscore"; //The highscore.
+		int value = myHighScore; //This is my new highscore.
+
+		if (PlayerPrefs.HasKey (key)) { //If the key already is in the playerprefs
+			// Equal scores also overwrite, which changes nothing.
+			if (PlayerPrefs.GetInt(key) <= value) { //And the stored value is not higher than the new one
+				PlayerPrefs.SetInt (key, value); //Store the new highscore
+			}
+			PlayerPrefs.Save (); //Then save
+		} else {
+			// First save only sets the value without PlayerPrefs.Save, relying on Unity's save at
+			// quit.
+			PlayerPrefs.SetInt (key, value); //If there is no PlayerPrefs, create one.
+		}
+	}
+
+}
