@@ -20,6 +20,8 @@ public class SpawnObject : MonoBehaviour {
 
 	void Start () {
 		startPosition = transform.position; //Sets the newobjects startposition to the objects startpostition.
+		spawnyes = true; //A pause cut short by a scene load never ends its coroutine, so a new level clears it here.
+		waityes = false;
 	}
 	
 	void Update () {

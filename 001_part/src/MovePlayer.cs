@@ -2,9 +2,11 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class mousemover : MonoBehaviour
+public class MovePlayer : MonoBehaviour
 {
-	public mousemover()
+	public static int gameOver; // 1 once a bird reaches the ground, 0 while a run goes on.
+
+	public MovePlayer()
 	{
 		return;
 	}

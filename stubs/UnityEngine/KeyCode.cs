@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: keys; Escape is a phone's back key.
+namespace UnityEngine;
+
+public enum KeyCode {
+	Escape
+}

@@ -1,0 +1,22 @@
+// Stand-in for the Unity engine: a rectangle in GUI points (top left is 0, 0).
+namespace UnityEngine;
+
+public struct Rect {
+
+	public float x, y, width, height;
+
+	public Rect (float x, float y, float width, float height) {
+		this.x = x;
+		this.y = y;
+		this.width = width;
+		this.height = height;
+	}
+
+	public bool Contains (Vector2 point) {
+		return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
+	}
+
+	public override string ToString () {
+		return "(" + x + ", " + y + ", " + width + ", " + height + ")";
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for the Unity engine: a coroutine's wait in scaled time.
+namespace UnityEngine;
+
+public class WaitForSeconds {
+
+	internal readonly float seconds;
+
+	public WaitForSeconds (float seconds) {
+		this.seconds = seconds;
+	}
+}
