@@ -13,7 +13,7 @@ public static class Program {
 	const string commands = "commands: tap X Y | drag X | key Escape | wait S | catch | miss";
 
 	public static void Main () {
-		PlayerPrefs.Open (Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), "birds", "playerprefs"));
+		PlayerPrefs.Open (Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "birds", "playerprefs"));
 		Scenes.Register ();
 		Application.LoadLevel ("Menu");
 		Engine.Frame ();

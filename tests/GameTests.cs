@@ -151,8 +151,10 @@ public class GameTests {
 
 	[Fact]
 	public void BirdOnTheGroundEndsTheRunAndKeepsTheBestScore () {
+		PlayerPrefs.SetInt ("highscore", 5);
 		Begin ();
-		DestroyAddPoints.myScore = 1000; //Above what other tests reach: the best score label keeps the highest seen.
+		Assert.True (Drew (" Highscore: 5"));
+		DestroyAddPoints.myScore = 1000;
 		Engine.Contact (Find<DestroyOnEnter> (), Bird ());
 		Assert.Equal ((1000, 50f, 1, 0f), Run ());
 		Assert.Equal (1000, PlayerPrefs.GetInt ("highscore"));

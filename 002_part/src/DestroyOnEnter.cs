@@ -3,10 +3,10 @@ using UnityEngine;
 public class DestroyOnEnter : MonoBehaviour {
 
 	/// <summary>
-	/// Read once when the class is first used; later saves do not refresh it, so OnGUI raises it
-	/// from the live score instead.
+	/// Read on Start, as the engine allows no PlayerPrefs in an initializer; OnGUI raises it from the
+	/// live score until the save at game over.
 	/// </summary>
-	private static int highScore = PlayerPrefs.GetInt ("highscore");
+	private static int highScore;
 	public score script;
 
 	//Different styles
@@ -17,6 +17,7 @@ public class DestroyOnEnter : MonoBehaviour {
 	public GUISkin guiSkin; //GUISkin used for styling buttons.
 
 	void Start () {
+		highScore = PlayerPrefs.GetInt ("highscore");
 		if (guiSkin == null) {
 			Debug.Log ("Skin is null."); //Debugs if there is no GUISkin for the buttons
 		}

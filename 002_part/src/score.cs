@@ -22,9 +22,8 @@ public class score : MonoBehaviour {
 			}
 			PlayerPrefs.Save (); //Then save
 		} else {
-			// First save only sets the value without PlayerPrefs.Save, relying on Unity's save at
-			// quit.
 			PlayerPrefs.SetInt (key, value); //If there is no PlayerPrefs, create one.
+			PlayerPrefs.Save (); //Then save
 		}
 	}
 

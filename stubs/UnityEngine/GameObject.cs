@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine;
 
@@ -24,10 +25,14 @@ public class GameObject : Object {
 	}
 
 	/// <summary>
-	/// Creates the component's GUIStyle fields as the engine's serializer does.
+	/// Creates the component's GUIStyle fields as the engine's serializer does. As in the engine's
+	/// load, the class's initializers run here, where PlayerPrefs may not be read.
 	/// </summary>
 	public T AddComponent<T> () where T : Component, new() {
+		PlayerPrefs.loading = true;
+		RuntimeHelpers.RunClassConstructor (typeof(T).TypeHandle);
 		T component = new T ();
+		PlayerPrefs.loading = false;
 		foreach (FieldInfo field in typeof(T).GetFields ()) {
 			if (field.FieldType == typeof(GUIStyle)) {
 				field.SetValue (component, new GUIStyle ());

@@ -1,4 +1,5 @@
 // Stand-in for the Unity engine: saved ints, kept in the file the host opens (none, in memory only, by default).
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -9,6 +10,7 @@ public static class PlayerPrefs {
 
 	static string file;
 	static readonly Dictionary<string, int> ints = new Dictionary<string, int> ();
+	internal static bool loading; //While the engine loads a script, which must read prefs in Start instead.
 
 	/// <summary>
 	/// Host: reads the prefs kept in path, or starts empty when it is null or not there yet.
@@ -28,6 +30,9 @@ public static class PlayerPrefs {
 	}
 
 	public static int GetInt (string key) {
+		if (loading) {
+			throw new InvalidOperationException ("PlayerPrefs read while a script loads; read it in Start.");
+		}
 		return ints.GetValueOrDefault (key);
 	}
 
