@@ -1,19 +1,11 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class MovePlayer : MonoBehaviour
 {
 	public static int gameOver; // 1 once a bird reaches the ground, 0 while a run goes on.
 
-	public MovePlayer()
-	{
-		return;
-	}
-
 	public virtual void Start()
 	{
-		return;
 	}
 
 	public virtual void Update()
@@ -30,14 +22,9 @@ public class MovePlayer : MonoBehaviour
 		// Touch z is zero, so with a perspective camera this maps to the camera position; x
 		// follows the finger only orthographically.
 		mousePos = Camera.main.ScreenToWorldPoint(mousePos);
-		float mousex = mousePos.x;
 		// Position is copied, edited and written back because transform.position returns a copy.
-		Vector3 _position = transform.position;
-		_position.x = mousex;
-		transform.position = _position;
-	}
-
-	public virtual void Main()
-	{
+		Vector3 position = transform.position;
+		position.x = mousePos.x;
+		transform.position = position;
 	}
 }
