@@ -10,8 +10,8 @@ public class SpawnObject : MonoBehaviour {
 	public GameObject birdy; //Object to spawn
 	private float newXPos = -10f; //Used for X-axis position.
 	private float secondsBetweenSpawn = 0.5f; //Time between spawn in seconds
-	private float timeLeftUntilSpawn; 
-	private float currentTime;
+	private float timeSinceSpawn; 
+	private float lastSpawnTime;
 	public static bool spawnyes = true; //When true the spawn function will run.
 	public static float newLevel = 50; //Score to kick new level.
 	public static bool waityes; //Will run the same command as spawnyes. for a dilayed spawn.
@@ -27,12 +27,10 @@ public class SpawnObject : MonoBehaviour {
 	void Update () {
 		newXPos = Random.Range (-3f, 3f); //Randoms a new position between -3 and 3 on the X-axis. This is used so it won'nt spawn at one direct point.
 		transform.position = new Vector3 (newXPos, startPosition.y, startPosition.z); //Position of the newbird before it enters the game space.
-		// Despite the name this is time elapsed since the last spawn, compared against the
-		// interval.
-		timeLeftUntilSpawn = (Time.time - currentTime); //Time passed since the last spawn.
-		if (timeLeftUntilSpawn >= secondsBetweenSpawn) { //If enough time has passed since the last spawn
-			currentTime = Time.time; //current time addapts to time used in game
-			timeLeftUntilSpawn = 0; //Time before new spawn is 0
+		timeSinceSpawn = Time.time - lastSpawnTime; //Time passed since the last spawn.
+		if (timeSinceSpawn >= secondsBetweenSpawn) { //If enough time has passed since the last spawn
+			lastSpawnTime = Time.time; //current time addapts to time used in game
+			timeSinceSpawn = 0; //Time before new spawn is 0
 			if (spawnyes) { //If spawn yes is true
 				spawnObject(); //then run spawnobject function
 			} 
