@@ -41,8 +41,7 @@ public class DestroyOnEnter : MonoBehaviour {
 		MovePlayer.gameOver = 1;
 		Time.timeScale = 0;
 		script = gameObject.GetComponent<score> ();
-		int newScore = DestroyAddPoints.myScore; //Get my score
-		script.SetHighscore(newScore); //Set the new highscore
+		script.SetHighscore(DestroyAddPoints.myScore); //Set the new highscore
 	}
 
 	/// <summary>

@@ -8,12 +8,8 @@ public class score : MonoBehaviour {
 		myHighScore = 0; //Start at 0
 	}
 
-	/// <summary>
-	/// The parameter hides the static field of the same name; only the argument is stored.
-	/// </summary>
-	public void SetHighscore(int myHighScore) { //Highscore
+	public void SetHighscore(int value) { //Highscore
 		string key = "highscore"; //The highscore.
-		int value = myHighScore; //This is my new highscore.
 
 		if (PlayerPrefs.HasKey (key)) { //If the key already is in the playerprefs
 			// Equal scores also overwrite, which changes nothing.
